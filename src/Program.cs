@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 static class OldName
@@ -23,9 +24,9 @@ static class OldName
         }
 
         // Embedded double quotes are removed rather than escaped, so each argument arrives as one
-        // quoted token; an argument containing quotes loses them, and a trailing backslash is
-        // passed through unchanged.
-        string argStr = string.Join(" ", args.Select(arg => "\"" + arg.Replace("\"", "") + "\""));
+        // quoted token; an argument containing quotes loses them, and trailing backslashes are
+        // doubled so they do not escape the closing quote.
+        string argStr = string.Join(" ", args.Select(arg => "\"" + Regex.Replace(arg.Replace("\"", ""), @"\\+\z", "$0$0") + "\""));
         var psi = new ProcessStartInfo(target, argStr)
         {
             UseShellExecute = false,

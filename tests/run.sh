@@ -4,13 +4,14 @@ cd "$(dirname "$0")/.." && dotnet build src -o bin && dotnet build stubs -o bin 
 bin=$(pwd -P)/bin pass=0 fail=0
 check() { if [ "$2" = "$3" ]; then pass=$((pass + 1)); else fail=$((fail + 1)); echo "FAIL $1: [$2]"; fi; }
 
-out=$(cd / && mono "$bin/Launcher.exe" "a b" 'say "hi"' "" last); rc=$?
+out=$(cd / && mono "$bin/Launcher.exe" "a b" 'say "hi"' "" 'C:\games\' last); rc=$?
 check start "rc=$rc
 $out" "rc=0
 $bin
 a b
 say hi
 
+C:\games\\
 last"
 
 alone=$(mktemp -d) && cp "$bin/Launcher.exe" "$alone"
