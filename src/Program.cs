@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
-static class OldName
+static class Program
 {
     [STAThread]
     static int Main(string[] args)
